@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class CalculatorManager : MonoBehaviour {
+	void Start () {
+		
+	}
+	
+	void Update () {
+		
+	}
+}
