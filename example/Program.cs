@@ -42,7 +42,7 @@ public static class Program
 				Engine.Run(float.Parse(rest[0], CultureInfo.InvariantCulture));
 				break;
 			case "touch":
-				Engine.Touch(GameObjectOf(Target(rest[0])), null);
+				Engine.Touch(GameObjectOf(Target(rest[0])));
 				break;
 			case "print":
 				string[] path = rest[0].Split('.');
@@ -117,9 +117,8 @@ public static class Program
 	static object Value(Type type, string[] words)
 	{
 		if (type == typeof(GameObject)) return GameObjectOf(Target(words[0]));
-		float[] n = words.Take(3).Select(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : 0).ToArray();
-		if (type == typeof(Vector3)) return new Vector3(n[0], n[1], n[2]);
-		if (type == typeof(Vector2)) return new Vector2(n[0], n[1]);
-		return Convert.ChangeType(words[0], type, CultureInfo.InvariantCulture);
+		if (type != typeof(Vector3) && type != typeof(Vector2)) return Convert.ChangeType(words[0], type, CultureInfo.InvariantCulture);
+		float[] n = words.Select(word => float.Parse(word, CultureInfo.InvariantCulture)).ToArray();
+		return type == typeof(Vector3) ? new Vector3(n[0], n[1], n[2]) : (object)new Vector2(n[0], n[1]);
 	}
 }

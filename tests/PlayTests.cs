@@ -54,14 +54,18 @@ public class PlayTests : GameTest
 	}
 
 	[Fact]
-	public void TheFifthFullMeterShowsAnAdAndGivesFiveButNotInGameplay()
+	public void TheFifthFullMeterShowsAnAdAndGivesFiveAndNothingMovesInGameplay()
 	{
 		Run("SaveManager.FinishTutorial", "set UIManager.adsRunCount 4", "set GameplayManager.toboxMeter 0.9996");
 		Assert.Contains("ad shown", Run("GameplayManager.IncreaseToboxMeter"));
 		Assert.Equal((0, "10", "5"), (ui.adsRunCount, ui.toboxValueUI.text, ui.popUpAmounts[2].text));
 
+		Run("set UIManager.adsRunCount 5", "GameplayManager.IncreaseToboxMeter");
+		Assert.Equal((false, true), (ui.valueToboxMeter[0].activeSelf, ui.valueToboxMeter[1].activeSelf));
+
+		float meter = gameplay.toboxMeter;
 		Run("set GameplayManager.isGameplay true", "GameplayManager.IncreaseToboxMeter");
-		Assert.Equal(0f, gameplay.toboxMeter);
+		Assert.Equal(meter, gameplay.toboxMeter);
 	}
 
 	[Fact]

@@ -255,10 +255,10 @@ namespace UnityEngine
 		/// <summary>
 		/// A collider enters the object's trigger: its behaviours get OnTriggerEnter.
 		/// </summary>
-		public static void Touch(GameObject go, Collider other)
+		public static void Touch(GameObject go)
 		{
 			if (!go.activeSelf) return;
-			foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToList()) Call(b, "OnTriggerEnter", other);
+			foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToList()) Call(b, "OnTriggerEnter", (Collider)null);
 		}
 
 		static void Step()
