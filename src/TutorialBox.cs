@@ -55,7 +55,7 @@ public class TutorialBox : MonoBehaviour {
     public void PlayNitro()
     {
         AudioSource a = null;
-        a = prefab.AddComponent<AudioSource>();
+        a = outPrefab.AddComponent<AudioSource>();
         a.clip = Singleton<AudioManager>.Instance.explosion;
         a.Play();
         a.volume = Singleton<AudioManager>.Instance.volume;

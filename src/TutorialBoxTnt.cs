@@ -73,7 +73,7 @@ public class TutorialBoxTnt : MonoBehaviour
     public void PlayNitro()
     {
         AudioSource a = null;
-        a = prefab.AddComponent<AudioSource>();
+        a = outPrefab.AddComponent<AudioSource>();
         a.clip = Singleton<AudioManager>.Instance.explosion;
         a.Play();
         a.volume = Singleton<AudioManager>.Instance.volume;

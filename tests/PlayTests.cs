@@ -105,7 +105,10 @@ public class PlayTests : GameTest
 	[Fact]
 	public void TwoCratesBringStepFour()
 	{
-		Assert.Contains("prefab(Clone) spawned at (2, 0, -10)", Run("touch TutorialBox"));
+		string touched = Run("touch TutorialBox");
+		Assert.Contains("prefab(Clone) spawned at (2, 0, -10)", touched);
+		Assert.Contains("prefab(Clone) plays explosion", touched);
+		Assert.Null(Find<TutorialBox>().prefab.GetComponent<AudioSource>());
 		Run("wait 1.1");
 		Assert.False(Find<TutorialBox>().gameObject.activeSelf);
 		Assert.False(Tutorial.Instance.GameObjectstep4.activeSelf);
@@ -119,6 +122,8 @@ public class PlayTests : GameTest
 
 		output += Run("wait 2");
 		Assert.Equal(1, Count(output, "prefab(Clone) spawned at (4, 0, -20)"));
+		Assert.Contains("prefab(Clone) plays explosion", output);
+		Assert.Null(Find<TutorialBoxTnt>().prefab.GetComponent<AudioSource>());
 	}
 
 	[Fact]
