@@ -54,8 +54,7 @@ public class GameplayManager : Singleton <GameplayManager> {
 		// With a checkpoint, a new player spawns there and the scene is not reloaded.
 		if (checkPointBox != null) {
 			positionSpawn = checkPointBox.transform.position;
-			GameObject playerRes;
-			playerRes = Instantiate (playerPrefab, positionSpawn, Quaternion.identity) as GameObject;
+			Instantiate (playerPrefab, positionSpawn, Quaternion.identity);
 		} else {
 			Application.LoadLevel (Application.loadedLevel);
 		}
